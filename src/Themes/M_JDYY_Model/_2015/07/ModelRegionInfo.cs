@@ -948,7 +948,7 @@ namespace Beldevo.Year_2021_Rep.Model
             model["Updater"] = _Updater;
             model["UpdateTime"] = _UpdateTime;
             model["Tel"] = _Tel;
-            model["IsChecked"] = _IsChecked;
+            model.IsChecked = _IsChecked;
             model["EDUC"] = _EDUC;
             model["PROV"] = _PROV;
             model["CITY"] = _CITY;
