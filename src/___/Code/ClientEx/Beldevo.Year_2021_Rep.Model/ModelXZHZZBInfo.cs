@@ -55,7 +55,7 @@ namespace Beldevo.Year_2021_Rep.Model
         }
         public string BIAOTI1
         {
-            set { _biaoti1 = value; Notify("biaoti1"); }
+            set { _biaoti1 = value; Notify("BIAOTI1"); }
             get { return _biaoti1; }
         }
         public string DQDM
