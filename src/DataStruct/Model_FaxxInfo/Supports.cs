@@ -58,6 +58,10 @@ namespace Beldevo.Year_2021_Rep.Model
 			{
 				return DecreaseReasonList;
 			}
+			else if (type == ChangeType.Same)
+			{
+				return SameReasonList;
+			}
 			else if (type == ChangeType.NotComparable)
 			{
 				return NotComparableReasonList;
@@ -83,6 +87,10 @@ namespace Beldevo.Year_2021_Rep.Model
 				else if (type == ChangeType.Decrease)
 				{
 					return DecreaseReasonList.First(model => model.id == id);
+				}
+				else if (type == ChangeType.Same)
+				{
+					return SameReasonList.First(model => model.id == id);
 				}
 				else if (type == ChangeType.NotComparable)
 				{
@@ -115,6 +123,10 @@ namespace Beldevo.Year_2021_Rep.Model
 				else if (type == ChangeType.Decrease)
 				{
 					return DecreaseReasonList.First(model => model.Name == name);
+				}
+				else if (type == ChangeType.Same)
+				{
+					return SameReasonList.First(model => model.Name == name);
 				}
 				else if (type == ChangeType.NotComparable)
 				{
