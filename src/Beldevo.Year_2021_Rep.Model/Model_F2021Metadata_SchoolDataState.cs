@@ -469,13 +469,13 @@ using System.Xml.Serialization;
 						DWDM = reader.GetString(i);
 						break;
 					case "dwoption":
-						DWOption = (SByte)reader.GetInt16(i);
+						DWOption = (SByte)Convert.ToInt16(reader.GetValue(i));
 						break;
 					case "state":
-						State = (SByte)reader.GetInt16(i);
+						State = (SByte)Convert.ToInt16(reader.GetValue(i));
 						break;
 					case "datavalid":
-						DataValid = (SByte)reader.GetInt16(i);
+						DataValid = (SByte)Convert.ToInt16(reader.GetValue(i));
 						break;
 					case "nulldescription":
 						NullDescription = reader.GetString(i);

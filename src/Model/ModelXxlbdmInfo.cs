@@ -314,10 +314,10 @@ namespace Beldevo.Year_2021_Rep.Model
                             XXLBMC = reader.GetString(i);
                             break;
                         case "xxxz":
-                            XXXZ = (sbyte)reader.GetInt16(i);
+                            XXXZ = (sbyte)Convert.ToInt16(reader.GetValue(i));
                             break;
                         case "cfable":
-                            CFABLE = (sbyte)reader.GetInt16(i);
+                            CFABLE = (sbyte)Convert.ToInt16(reader.GetValue(i));
                             break;
                         case "cfchildxxlbdms":
                             CFChildXXLBDMS = reader.GetString(i);

@@ -58,6 +58,8 @@ namespace Beldevo.Year_2021_Rep.Model.Tests
             Assert.Equal("2021-03-01 08:30:00", schools[0].UpdateTimeXML);
             schools[0].UpdateTimeXML = "2020-12-31 23:59:58";
             Assert.Equal(new DateTime(2020, 12, 31, 23, 59, 58), schools[0].UpdateTime);
+            // tinyint 列在读取器中为 byte
+            Assert.Equal("撤销", Read(Table("SFZDY:byte,XXLBDMSFKXG:byte,GXSXDM:byte,SYQK:byte,SYLDX:byte"), r => new ModelSchoolInfo(r))[1].UsingStatus);
         }
 
         [Fact]
@@ -102,6 +104,7 @@ namespace Beldevo.Year_2021_Rep.Model.Tests
                 r => new ModelXxlbdmInfo(r), m => m.DeepClone(), (m, c) => m[c]);
             codes[0]["cfable"] = 1;
             Assert.Equal(1, codes[0].CFABLE);
+            Assert.Equal(2, Read(Table("XXXZ:byte,CFABLE:byte"), r => new ModelXxlbdmInfo(r))[1].CFABLE);
         }
 
         [Fact]
@@ -173,6 +176,7 @@ namespace Beldevo.Year_2021_Rep.Model.Tests
                 ModelJTableDataState.DataTableToList, ModelJTableDataState.DataTableToObservableCollection, r => new ModelJTableDataState(r), m => m.DeepClone(), (m, c) => m[c]);
             states[0]["state"] = 2;
             Assert.Equal(2, states[0].State);
+            Assert.Equal(2, Read(Table("DWOption:byte,State:byte,DataValid:byte,ZXXCFMode:byte"), r => new ModelJTableDataState(r))[1].DataValid);
         }
 
         [Fact]
@@ -182,6 +186,7 @@ namespace Beldevo.Year_2021_Rep.Model.Tests
                 ModelSchoolDataState.DataTableToList, ModelSchoolDataState.DataTableToObservableCollection, r => new ModelSchoolDataState(r), m => m.DeepClone(), (m, c) => m[c]);
             states[0]["tbr"] = "张三";
             Assert.Equal("张三", states[0].TBR);
+            Assert.Equal(2, Read(Table("DWOption:byte,State:byte,DataValid:byte"), r => new ModelSchoolDataState(r))[1].DataValid);
         }
 
         [Fact]
@@ -230,6 +235,7 @@ namespace Beldevo.Year_2021_Rep.Model.Tests
             Assert.Null(accounts[0].DeepClone().Password);
             accounts[0]["password"] = "secret";
             Assert.Equal("secret", Plain(accounts[0].Password));
+            Assert.Equal(2, Read(Table("Type:byte"), r => new ModelAccountInfo(r))[1].Type);
         }
 
         [Fact]
@@ -239,6 +245,7 @@ namespace Beldevo.Year_2021_Rep.Model.Tests
                 r => new ModelAccountInfodbs(r), m => m.DeepClone(), (m, c) => m[c]);
             dbs[0]["dbname"] = "rep2021";
             Assert.Equal("rep2021", dbs[0].DBName);
+            Assert.Equal(2, Read(Table("Selected:byte"), r => new ModelAccountInfodbs(r))[1].Selected);
         }
 
         [Fact]

@@ -15,7 +15,7 @@ namespace Beldevo.Year_2021_Rep.Model.Tests
     internal static class TestData
     {
         /// <summary>
-        /// "名称[:类型],..." 类型为 int、short、long、date、bytes, 默认 string; 第 i 行的值由 i 推出
+        /// "名称[:类型],..." 类型为 int、short、byte、long、date、bytes, 默认 string; 第 i 行的值由 i 推出
         /// </summary>
         public static DataTable Table(string columns, int rowCount = 2)
         {
@@ -24,7 +24,7 @@ namespace Beldevo.Year_2021_Rep.Model.Tests
             {
                 string[] parts = column.Split(':');
                 string kind = parts.Length > 1 ? parts[1] : "string";
-                table.Columns.Add(parts[0], kind == "int" ? typeof(int) : kind == "short" ? typeof(short) : kind == "long" ? typeof(long)
+                table.Columns.Add(parts[0], kind == "int" ? typeof(int) : kind == "short" ? typeof(short) : kind == "byte" ? typeof(byte) : kind == "long" ? typeof(long)
                     : kind == "date" ? typeof(DateTime) : kind == "bytes" ? typeof(byte[]) : typeof(string));
             }
             for (int i = 0; i < rowCount; i++)
@@ -33,7 +33,7 @@ namespace Beldevo.Year_2021_Rep.Model.Tests
                 foreach (DataColumn column in table.Columns)
                 {
                     Type type = column.DataType;
-                    row[column] = type == typeof(int) ? (object)(i + 1) : type == typeof(short) ? (object)(short)(i + 1)
+                    row[column] = type == typeof(int) ? (object)(i + 1) : type == typeof(short) ? (object)(short)(i + 1) : type == typeof(byte) ? (object)(byte)(i + 1)
                         : type == typeof(long) ? (object)((i + 1) * 1000L) : type == typeof(DateTime) ? (object)new DateTime(2021, 3, i + 1, 8, 30, 0)
                         : type == typeof(byte[]) ? (object)new byte[] { (byte)i, 7, 9 } : column.ColumnName + (i + 1);
                 }

@@ -314,7 +314,7 @@ using System.Collections.ObjectModel;
 						DBName = reader.GetString(i);
 						break;
 					case "selected":
-						Selected = (SByte)reader.GetInt16(i);
+						Selected = (SByte)Convert.ToInt16(reader.GetValue(i));
 						break;
 				}
 			}

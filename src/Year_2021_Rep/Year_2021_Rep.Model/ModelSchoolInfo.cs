@@ -1404,16 +1404,16 @@ namespace Beldevo.Year_2021_Rep.Model
 								this.JGSSYTJ=reader.GetInt16(i);
 								 break;
 								case "sfzdy":
-								this.SFZDY=(sbyte)reader.GetInt16(i);
+								this.SFZDY=(sbyte)Convert.ToInt16(reader.GetValue(i));
 								 break;
 								case "xxlbdmsfkxg":
-								this.XXLBDMSFKXG=(sbyte)reader.GetInt16(i);
+								this.XXLBDMSFKXG=(sbyte)Convert.ToInt16(reader.GetValue(i));
 								 break;
 								case "gxsxdm":
-								this.GXSXDM=(sbyte)reader.GetInt16(i);
+								this.GXSXDM=(sbyte)Convert.ToInt16(reader.GetValue(i));
 								 break;
 								case "syqk":
-								this.SYQK=(sbyte)reader.GetInt16(i);
+								this.SYQK=(sbyte)Convert.ToInt16(reader.GetValue(i));
 								 break;
 								case "zxxxxdm":
 								this.ZXXXXDM=reader.GetString(i);
@@ -1473,7 +1473,7 @@ namespace Beldevo.Year_2021_Rep.Model
                                 this.XXHB=reader.GetString(i);
                                 break; 
                                 case "syldx":
-                                this.SYLDX=(sbyte)reader.GetInt16(i);
+                                this.SYLDX=(sbyte)Convert.ToInt16(reader.GetValue(i));
                                 break; 
                                 case "mbxx":
                                 this.MBXX=reader.GetString(i);

@@ -399,7 +399,7 @@ namespace Beldevo.Year_2021_Rep.Model.Account
                             Password = this.StringToSecureString(reader.GetString(iCounter));
                             break;
                         case "type":
-                            Type = (sbyte)reader.GetInt16(iCounter);
+                            Type = (sbyte)Convert.ToInt16(reader.GetValue(iCounter));
                             break;
                         case "dqdm":
                             DQDM = reader.GetString(iCounter);

@@ -457,22 +457,22 @@ namespace Beldevo.Year_2021_Rep.Model
                                 this.DWDM = reader.GetString(i);
                                 break;
                             case "dwoption":
-                                this.DWOption = (SByte)reader.GetInt16(i);
+                                this.DWOption = (SByte)Convert.ToInt16(reader.GetValue(i));
                                 break;
                             case "dqdm":
                                 this.DQDM = reader.GetString(i);
                                 break;
                             case "state":
-                                this.State = (SByte)reader.GetInt16(i);
+                                this.State = (SByte)Convert.ToInt16(reader.GetValue(i));
                                 break;
                             case "datavalid":
-                                this.DataValid = (SByte)reader.GetInt16(i);
+                                this.DataValid = (SByte)Convert.ToInt16(reader.GetValue(i));
                                 break;
                             case "nulldescription":
                                 this.NullDescription = reader.GetString(i);
                                 break;
                             case "zxxcfmode":
-                                this.ZXXCFMode = (SByte)reader.GetInt16(i);
+                                this.ZXXCFMode = (SByte)Convert.ToInt16(reader.GetValue(i));
                                 break;
                             case "zxxcfextend":
                                 this.ZXXCFExtend = reader.GetString(i);
