@@ -165,6 +165,19 @@ namespace Beldevo.Year_2021_Rep.Model
         public ModelJbyytj(short __ChangeType, string __ChangeReason, double __LastValue, double __CurrentValue, double __ZengJian, string __DWDM, string __XXMC, string __DQDM, string __DQMC, short __LSGXDM, string __LSGXMC, short __XXLBDM, string __XXLBMC, short __CXFLDM, string __CXFLMC)
         {
             #region 赋值
+            ChangeType = __ChangeType;
+            ChangeReason = __ChangeReason;
+            LastValue = __LastValue;
+            CurrentValue = __CurrentValue;
+            ZengJian = __ZengJian;
+            DWDM = __DWDM;
+            XXMC = __XXMC;
+            DQDM = __DQDM;
+            DQMC = __DQMC;
+            LSGXDM = __LSGXDM;
+            LSGXMC = __LSGXMC;
+            XXLBDM = __XXLBDM;
+            XXLBMC = __XXLBMC;
             CXFLDM = __CXFLDM;
             CXFLMC = __CXFLMC;
             #endregion
@@ -817,9 +830,29 @@ namespace Beldevo.Year_2021_Rep.Model
         public ModelJbyytj DeepClone()
         {
             ModelJbyytj clone = new ModelJbyytj();
+            clone["ZBDM"] = this._ZBDM;
+            clone["ZBMC"] = this._ZBMC;
+            clone["JBDM"] = this._JBDM;
+            clone["ChangeExplain"] = this._ChangeExplain;
             clone["ChangeType"] = this._ChangeType;
+            clone["ChangeTypeMC"] = this._ChangeTypeMC;
+            clone["ChangeReason"] = this._ChangeReason;
+            clone["LastValue"] = this._LastValue;
+            clone["CurrentValue"] = this._CurrentValue;
+            clone["ZengJian"] = this._ZengJian;
+            clone["DWDM"] = this._DWDM;
+            clone["XXMC"] = this._XXMC;
+            clone["DQDM"] = this._DQDM;
+            clone["DQMC"] = this._DQMC;
+            clone["LSGXDM"] = this._LSGXDM;
+            clone["LSGXMC"] = this._LSGXMC;
+            clone["XXLBDM"] = this._XXLBDM;
+            clone["XXLBMC"] = this._XXLBMC;
             clone["CXFLDM"] = this._CXFLDM;
             clone["CXFLMC"] = this._CXFLMC;
+            clone.Region = this._Region;
+            clone.School = this._School;
+            clone.IsSchool = this._IsSchool;
 
             return clone;
         }
