@@ -427,47 +427,47 @@ namespace Beldevo.Year_2021_Rep.Model
                         switch (PropertyName)
                         {
                             case "id":
-                                ID = (int)reader.GetInt32(i);
+                                ID = reader.GetInt32(i);
                                 break;
 
                             case "fxbbh":
-                                FXBBH = (String)reader.GetString(i);
+                                FXBBH = reader.GetString(i);
                                 break;
 
                             case "tablename":
-                                TableName = (String)reader.GetString(i);
+                                TableName = reader.GetString(i);
                                 break;
 
                             case "lsjbdm":
-                                lsjbdm = (String)reader.GetString(i);
+                                lsjbdm = reader.GetString(i);
                                 break;
 
                             case "lsjbmc":
-                                lsjbmc = (String)reader.GetString(i);
+                                lsjbmc = reader.GetString(i);
                                 break;
 
                             case "biaoti1":
-                                BIAOTI1 = (String)reader.GetString(i);
+                                BIAOTI1 = reader.GetString(i);
                                 break;
 
                             case "biaoti2":
-                                BIAOTI2 = (String)reader.GetString(i);
+                                BIAOTI2 = reader.GetString(i);
                                 break;
 
                             case "biaoti3":
-                                BIAOTI3 = (String)reader.GetString(i);
+                                BIAOTI3 = reader.GetString(i);
                                 break;
 
                             case "fxbdesc":
-                                FXBDESC = (String)reader.GetString(i);
+                                FXBDESC = reader.GetString(i);
                                 break;
 
                             case "tablenameex":
-                                TableNameEX = (String)reader.GetString(i);
+                                TableNameEX = reader.GetString(i);
                                 break;
 
                             case "iszhubiao":
-                                IsZhuBiao = (short)reader.GetInt16(i);
+                                IsZhuBiao = reader.GetInt16(i);
                                 break;
 
                         }

@@ -1029,7 +1029,7 @@ namespace Beldevo.Year_2021_Rep.Model
 		{
 			get
 			{
-				if (Convert.ToInt16(this.SYQK) == 1)
+				if (this.SYQK == 1)
 					return "在用";
 				else
 					return "撤销";

@@ -259,62 +259,62 @@ namespace Beldevo.Year_2021_Rep.Model
                         switch (PropertyName)
                         {
                             case "dwdm":
-                                DWDM = (String)reader.GetString(i);
+                                DWDM = reader.GetString(i);
                                 break;
 
                             case "dqdm":
-                                DQDM = (String)reader.GetString(i);
+                                DQDM = reader.GetString(i);
                                 break;
 
                             case "jbdm":
-                                JBDM = (String)reader.GetString(i);
+                                JBDM = reader.GetString(i);
                                 break;
 
                             case "zbdm":
-                                ZBDM = (String)reader.GetString(i);
+                                ZBDM = reader.GetString(i);
                                 break;
 
                             case "zbmc":
-                                ZBMC = (String)reader.GetString(i);
+                                ZBMC = reader.GetString(i);
                                 break;
 
 
                             case "lastvalue":
-                                LastValue = (Double?)reader.GetInt64(i);
+                                LastValue = reader.GetInt64(i);
                                 break;
 
                             case "currentvalue":
-                                CurrentValue = (Double?)reader.GetInt64(i);
+                                CurrentValue = reader.GetInt64(i);
                                 break;
 
                             case "zengjian":
-                                ZengJian = (Double?)reader.GetInt64(i);
+                                ZengJian = reader.GetInt64(i);
                                 break;
 
                             case "changetype":
-                                ChangeType = (short)reader.GetInt16(i);
+                                ChangeType = reader.GetInt16(i);
                                 break;
 
                             case "changereason":
-                                ChangeReason = (String)reader.GetString(i);
+                                ChangeReason = reader.GetString(i);
                                 break;
 
                             case "changeexplain":
-                                ChangeExplain = (String)reader.GetString(i);
+                                ChangeExplain = reader.GetString(i);
                                 break;
 
                             case "state":
-                                State = (short)reader.GetInt16(i);
+                                State = reader.GetInt16(i);
                                 break;
 
                             case "lsgxdm":
-                                LSGXDM = (short)reader.GetInt16(i);
+                                LSGXDM = reader.GetInt16(i);
                                 break;
                             case "xxlbdm":
-                                XXLBDM = (short)reader.GetInt16(i);
+                                XXLBDM = reader.GetInt16(i);
                                 break;
                             case "xxmc":
-                                DWMC = (String)reader.GetString(i);
+                                DWMC = reader.GetString(i);
                                 break;
                         }
                     }
@@ -413,87 +413,87 @@ namespace Beldevo.Year_2021_Rep.Model
                     {
                         case "dwdm":
 
-                            DWDM = (String)Convert.ToString(value);
+                            DWDM = Convert.ToString(value);
                             break;
 
                         case "dqdm":
 
-                            DQDM = (String)Convert.ToString(value);
+                            DQDM = Convert.ToString(value);
                             break;
 
                         case "jbdm":
 
-                            JBDM = (String)Convert.ToString(value);
+                            JBDM = Convert.ToString(value);
                             break;
 
                         case "zbdm":
 
-                            ZBDM = (String)Convert.ToString(value);
+                            ZBDM = Convert.ToString(value);
                             break;
 
                         case "zbmc":
 
-                            ZBMC = (String)Convert.ToString(value);
+                            ZBMC = Convert.ToString(value);
                             break;
 
                         case "lastjbdm":
 
-                            LastJBDM = (String)Convert.ToString(value);
+                            LastJBDM = Convert.ToString(value);
                             break;
 
                         case "lastzbdm":
 
-                            LastZBDM = (String)Convert.ToString(value);
+                            LastZBDM = Convert.ToString(value);
                             break;
 
                         case "lastvalue":
 
-                            LastValue = (Double?)Convert.ToDouble(value);
+                            LastValue = Convert.ToDouble(value);
                             break;
 
                         case "currentvalue":
 
-                            CurrentValue = (Double?)Convert.ToDouble(value);
+                            CurrentValue = Convert.ToDouble(value);
                             break;
 
                         case "zengjian":
 
-                            ZengJian = (Double?)Convert.ToDouble(value);
+                            ZengJian = Convert.ToDouble(value);
                             break;
 
                         case "changetype":
 
-                            ChangeType = (short)Convert.ToInt16(value);
+                            ChangeType = Convert.ToInt16(value);
                             break;
 
                         case "changereason":
 
-                            ChangeReason = (String)Convert.ToString(value);
+                            ChangeReason = Convert.ToString(value);
                             break;
 
                         case "changeexplain":
 
-                            ChangeExplain = (String)Convert.ToString(value);
+                            ChangeExplain = Convert.ToString(value);
                             break;
 
                         case "state":
 
-                            State = (short)Convert.ToInt16(value);
+                            State = Convert.ToInt16(value);
                             break;
 
                         case "lsgxdm":
 
-                            LSGXDM = (short)Convert.ToInt16(value);
+                            LSGXDM = Convert.ToInt16(value);
                             break;
 
                         case "xxlbdm":
 
-                            XXLBDM = (short)Convert.ToInt16(value);
+                            XXLBDM = Convert.ToInt16(value);
                             break;
 
                         case "dwmc":
 
-                            DWMC = (String)Convert.ToString(value);
+                            DWMC = Convert.ToString(value);
                             break;
 
                         case "minvalue":
@@ -508,7 +508,7 @@ namespace Beldevo.Year_2021_Rep.Model
 
                         case "informationexplain":
 
-                            InformationExplain = (short)Convert.ToInt16(value);
+                            InformationExplain = Convert.ToInt16(value);
                             break;
                     }
                 }

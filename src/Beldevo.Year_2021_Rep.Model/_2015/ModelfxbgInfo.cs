@@ -92,7 +92,7 @@ namespace Beldevo.Year_2021_Rep.Model._2015
         {
             get
             {
-                _FileSizeFormat = System.Math.Round(Convert.ToDouble(FileSize / 1024.0), 2);
+                _FileSizeFormat = System.Math.Round(FileSize / 1024.0, 2);
                 return _FileSizeFormat;
             }
             set
