@@ -62,9 +62,7 @@ namespace Beldevo.Model
                 {
                     if (!reader.IsDBNull(index))
                     {
-                        string name = reader.GetName(index);
-                        string str2 = name.ToLower();
-                        switch (str2)
+                        switch (reader.GetName(index).ToLower())
                         {
                             case "keyname":
                                 this.KeyName = reader.GetString(index);
@@ -137,20 +135,18 @@ namespace Beldevo.Model
         {
             get
             {
-                object obj2 = null;
                 if (!string.IsNullOrEmpty(PropertyName))
                 {
                     PropertyName = PropertyName.ToLower();
                 }
-                string str = PropertyName;
-                switch (str)
+                switch (PropertyName)
                 {
                     case "keyname":
                         return this._KeyName;
                     case "value":
                         return this._Value;
                 }
-                return obj2;
+                return null;
             }
             set
             {
@@ -160,8 +156,7 @@ namespace Beldevo.Model
                     {
                         PropertyName = PropertyName.ToLower();
                     }
-                    string str = PropertyName;
-                    switch (str)
+                    switch (PropertyName)
                     {
                         case "keyname":
                             this.KeyName = Convert.ToString(value);

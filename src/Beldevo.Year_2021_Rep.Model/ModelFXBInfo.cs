@@ -321,7 +321,7 @@ namespace Beldevo.Year_2021_Rep.Model
 
         public ModelFXBInfo DeepClone()
         {
-            var result = new ModelFXBInfo()
+            return new ModelFXBInfo()
             {
                 ID = this._ID,
                 FXBBH = this._FXBBH,
@@ -335,7 +335,6 @@ namespace Beldevo.Year_2021_Rep.Model
                 TableNameEX = this._TableNameEX,
                 IsZhuBiao = this._IsZhuBiao,
             };
-            return result;
         }
 
         #region  构造函数

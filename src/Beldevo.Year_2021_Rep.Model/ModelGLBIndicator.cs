@@ -72,9 +72,7 @@ namespace Beldevo.Year_2021_Rep.Model
                 {
                     if (!reader.IsDBNull(index))
                     {
-                        string name = reader.GetName(index);
-                        string str2 = name.ToLower();
-                        switch (str2)
+                        switch (reader.GetName(index).ToLower())
                         {
                             case "id":
                                 this.ID = reader.GetInt32(index);
@@ -182,13 +180,11 @@ namespace Beldevo.Year_2021_Rep.Model
         {
             get
             {
-                object obj2 = null;
                 if (!string.IsNullOrEmpty(PropertyName))
                 {
                     PropertyName = PropertyName.ToLower();
                 }
-                string str = PropertyName;
-                switch (str)
+                switch (PropertyName)
                 {
                     case "id":
                         return this._ID;
@@ -199,7 +195,7 @@ namespace Beldevo.Year_2021_Rep.Model
                     case "biaomings":
                         return this._Biaomings;
                 }
-                return obj2;
+                return null;
             }
             set
             {
@@ -209,8 +205,7 @@ namespace Beldevo.Year_2021_Rep.Model
                     {
                         PropertyName = PropertyName.ToLower();
                     }
-                    string str = PropertyName;
-                    switch (str)
+                    switch (PropertyName)
                     {
                         case "id":
                             this.ID = Convert.ToInt32(value);

@@ -436,8 +436,7 @@ namespace Beldevo.Year_2021_Rep.Model
         /// <returns>克隆体</returns>
         public object Clone()
         {
-            object result = this.DeepClone();
-            return result;
+            return this.DeepClone();
         }
         #endregion
 

@@ -88,7 +88,7 @@ namespace Beldevo.Year_2021_Rep.Model
         /// <returns>ModelTreeNode</returns>
         public ModelTreeNode DeepClone()
         {
-            ModelTreeNode local = new ModelTreeNode
+            return new ModelTreeNode
             {
                 Name = this._Name,
                 IsChecked = this._IsChecked,
@@ -96,7 +96,6 @@ namespace Beldevo.Year_2021_Rep.Model
                 IsLeafNode = this._IsLeafNode,
                 ParentTreeNode = this._ParentTreeNode
             };
-            return local;
         }
         #endregion
 

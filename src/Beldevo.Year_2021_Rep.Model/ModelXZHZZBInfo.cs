@@ -90,7 +90,7 @@ namespace Beldevo.Year_2021_Rep.Model
         /// <returns>新复制出来的对象</returns>
         public ModelXZHZZBInfo DeepClone()
         {
-            ModelXZHZZBInfo r = new ModelXZHZZBInfo()
+            return new ModelXZHZZBInfo()
             {
 
                 ZBBH = this._ZBBH,
@@ -101,7 +101,6 @@ namespace Beldevo.Year_2021_Rep.Model
                 DQDM = this._dqdm,
                 DQMC = this._dqmc,
             };
-            return r;
         }
 
         #endregion

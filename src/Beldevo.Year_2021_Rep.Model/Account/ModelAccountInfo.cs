@@ -367,8 +367,7 @@ namespace Beldevo.Year_2021_Rep.Model.Account
         /// <returns>克隆体</returns>
         public object Clone()
         {
-            object result = this.DeepClone();
-            return result;
+            return this.DeepClone();
         }
         #endregion
 
