@@ -19,7 +19,7 @@ using System.Xml.Serialization;
 	    #region Notify handlers
 
 	    /// <summary>
-	    /// Occurs when prop ert y cha nge d.
+	    /// Occurs when a property changes.
 	    /// </summary>
 	    public event PropertyChangedEventHandler PropertyChanged;
 	    #endregion
@@ -27,20 +27,20 @@ using System.Xml.Serialization;
 	    #region Validation handlers
 
 	    /// <summary>
-	     /// Occurs when prop ert y val idate .
+	     /// Occurs when a property value is validated.
 	     /// </summary>
 	     public event Func<object, string, object, object, bool> PropertyValidate;
 	    #endregion
 
-		#region Define prop ert ies name array
+		#region Define properties name array
 		/// <summary>
 		/// Property name array
 		/// </summary>
-   		private static string[] properts = new string[] {"LEVELNUM","DQDM","CLASSIFICATION","DQMC"};
+   		private static string[] properties = new string[] {"LEVELNUM","DQDM","CLASSIFICATION","DQMC"};
 		/// <summary>
 		/// Gets property name collection.
 		/// </summary>
-		public static string[] Properties { get { return properts; } }
+		public static string[] Properties { get { return properties; } }
 		#endregion
 
 		#region Define field name array of which fields can be inserted a new row in database
@@ -97,12 +97,12 @@ using System.Xml.Serialization;
  		/// <summary>
  		///  Fill a ClassificationInfo object by specify value.
  		/// </summary>
- 		public ClassificationInfo(short levelNUM, string dqdm, string dqmc, string classIfication)
+ 		public ClassificationInfo(short levelNum, string dqdm, string dqmc, string classification)
 		{
-			this._LEVELNUM = levelNUM;
+			this._LEVELNUM = levelNum;
 			this._DQDM = dqdm;
 			this._DQMC = dqmc;
-			this._CLASSIFICATION = classIfication;
+			this._CLASSIFICATION = classification;
 
 		}
 
@@ -127,7 +127,7 @@ using System.Xml.Serialization;
  		}
 		#endregion
 
-		#region Define prop ert ies
+		#region Define properties
 
 		#region LEVELNUM(smallint,0)
 		/// <summary>

@@ -43,17 +43,17 @@ namespace Beldevo.Year_2021_Rep.Model
                 _changReasonId = value;
             }
         }
-        public ModelFxbGroupBy(DataRow dr, int categroyId)
+        public ModelFxbGroupBy(DataRow dr, int categoryId)
         {
-            if (categroyId == 1)
+            if (categoryId == 1)
             {
                 header = Convert.ToString(dr["DQMC"]);
             }
-            if (categroyId==2)
+            if (categoryId==2)
             { 
             header =Convert.ToString(dr["FXBZB"]);
             }
-            if (categroyId == 3)
+            if (categoryId == 3)
             {
                 header = Convert.ToString(dr["changReason"]);
             }

@@ -441,7 +441,7 @@ namespace Beldevo.Year_2021_Rep.Model
         #endregion
 
 
-        #region NIL...
+        #region 数据加载
         private void LoadReader(DbDataReader reader)
         {
             // 如果没有数据就退出。

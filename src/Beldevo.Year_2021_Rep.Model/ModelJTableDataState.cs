@@ -314,7 +314,7 @@ namespace Beldevo.Year_2021_Rep.Model
         {
             get
             {
-                object __ret__ = null;
+                object result = null;
                 if (!String.IsNullOrEmpty(PropertyName))
                 {
                     PropertyName = PropertyName.ToLower();
@@ -322,46 +322,46 @@ namespace Beldevo.Year_2021_Rep.Model
                 switch (PropertyName)
                 {
                     case "dwdm":
-                        __ret__ = this._DWDM;
+                        result = this._DWDM;
                         break;
                     case "dwoption":
-                        __ret__ = this._DWOption;
+                        result = this._DWOption;
                         break;
                     case "dqdm":
-                        __ret__ = this._DQDM;
+                        result = this._DQDM;
                         break;
                     case "state":
-                        __ret__ = this._State;
+                        result = this._State;
                         break;
                     case "datavalid":
-                        __ret__ = this._DataValid;
+                        result = this._DataValid;
                         break;
                     case "nulldescription":
-                        __ret__ = this._NullDescription;
+                        result = this._NullDescription;
                         break;
                     case "zxxcfmode":
-                        __ret__ = this._ZXXCFMode;
+                        result = this._ZXXCFMode;
                         break;
                     case "zxxcfextend":
-                        __ret__ = this._ZXXCFExtend;
+                        result = this._ZXXCFExtend;
                         break;
                     case "tbr":
-                        __ret__ = this._TBR;
+                        result = this._TBR;
                         break;
                     case "fzr":
-                        __ret__ = this._FZR;
+                        result = this._FZR;
                         break;
                     case "tel":
-                        __ret__ = this._TEL;
+                        result = this._TEL;
                         break;
                     case "updatetime":
-                        __ret__ = this._UpdateTime;
+                        result = this._UpdateTime;
                         break;
                     case "version":
-                        __ret__ = this._Version;
+                        result = this._Version;
                         break;
                 }
-                return __ret__;
+                return result;
             }
             set
             {

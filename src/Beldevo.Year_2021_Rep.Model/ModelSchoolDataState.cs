@@ -16,7 +16,7 @@ using System.Xml.Serialization;
 	    #region Notify handlers
 
 	    /// <summary>
-	    /// Occurs when prop ert y cha nge d.
+	    /// Occurs when a property changes.
 	    /// </summary>
 	    public event PropertyChangedEventHandler PropertyChanged;
 	    #endregion
@@ -24,20 +24,20 @@ using System.Xml.Serialization;
 	    #region Validation handlers
 
 	    /// <summary>
-	     /// Occurs when prop ert y val idate .
+	     /// Occurs when a property value is validated.
 	     /// </summary>
 	     public event Func<object, string, object, object, bool> PropertyValidate;
 	    #endregion
 
-		#region Define prop ert ies name array
+		#region Define properties name array
 		/// <summary>
 		/// Property name array
 		/// </summary>
-   		private static string[] properts = new string[] {"DWDM","DWOption","State","DataValid","NullDescription","TBR","FZR","TEL","UpdateTime"};
+   		private static string[] properties = new string[] {"DWDM","DWOption","State","DataValid","NullDescription","TBR","FZR","TEL","UpdateTime"};
 		/// <summary>
 		/// Gets property name collection.
 		/// </summary>
-		public static string[] Properties { get { return properts; } }
+		public static string[] Properties { get { return properties; } }
 		#endregion
 
 		#region Define member variable.
@@ -156,7 +156,7 @@ using System.Xml.Serialization;
  		}
 		#endregion
 
-		#region Define prop ert ies
+		#region Define properties
 
 		#region DWDM(nvarchar,100)
 		/// <summary>

@@ -256,27 +256,27 @@ namespace Beldevo.Year_2021_Rep.Model
 		{
 			add
 			{
-				PropertyChangedEventHandler property;
+				PropertyChangedEventHandler handler;
 				PropertyChangedEventHandler comparand = this.__PropertyChanged;
 				do
 				{
-					property = comparand;
-					PropertyChangedEventHandler combined = (PropertyChangedEventHandler)Delegate.Combine(property, value);
-					comparand = Interlocked.CompareExchange<PropertyChangedEventHandler>(ref this.__PropertyChanged, combined, property);
+					handler = comparand;
+					PropertyChangedEventHandler combined = (PropertyChangedEventHandler)Delegate.Combine(handler, value);
+					comparand = Interlocked.CompareExchange<PropertyChangedEventHandler>(ref this.__PropertyChanged, combined, handler);
 				}
-				while (comparand != property);
+				while (comparand != handler);
 			}
 			remove
 			{
-				PropertyChangedEventHandler property;
+				PropertyChangedEventHandler handler;
 				PropertyChangedEventHandler comparand = this.__PropertyChanged;
 				do
 				{
-					property = comparand;
-					PropertyChangedEventHandler combined = (PropertyChangedEventHandler)Delegate.Remove(property, value);
-					comparand = Interlocked.CompareExchange<PropertyChangedEventHandler>(ref this.__PropertyChanged, combined, property);
+					handler = comparand;
+					PropertyChangedEventHandler combined = (PropertyChangedEventHandler)Delegate.Remove(handler, value);
+					comparand = Interlocked.CompareExchange<PropertyChangedEventHandler>(ref this.__PropertyChanged, combined, handler);
 				}
-				while (comparand != property);
+				while (comparand != handler);
 			}
 		}
 

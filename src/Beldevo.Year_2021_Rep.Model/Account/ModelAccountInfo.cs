@@ -372,7 +372,7 @@ namespace Beldevo.Year_2021_Rep.Model.Account
         #endregion
 
 
-        #region NIL...
+        #region 数据加载
 
         private void LoadReader(DbDataReader reader)
         {

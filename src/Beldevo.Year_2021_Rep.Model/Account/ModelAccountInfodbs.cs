@@ -17,7 +17,7 @@ using System.Collections.ObjectModel;
 	    #region Notify handlers
 
 	    /// <summary>
-	    /// Occurs when prop ert y cha nge d.
+	    /// Occurs when a property changes.
 	    /// </summary>
 	    public event PropertyChangedEventHandler PropertyChanged;
 	    #endregion
@@ -25,20 +25,20 @@ using System.Collections.ObjectModel;
 	    #region Validation handlers
 
 	    /// <summary>
-	     /// Occurs when prop ert y val idate .
+	     /// Occurs when a property value is validated.
 	     /// </summary>
 	     public event Func<object, string, object, object, bool> PropertyValidate;
 	    #endregion
 
-		#region Define prop ert ies name array
+		#region Define properties name array
 		/// <summary>
 		/// Property name array
 		/// </summary>
-   		private static string[] properts = new string[] {"AccountID","Year","DBName","Selected"};
+   		private static string[] properties = new string[] {"AccountID","Year","DBName","Selected"};
 		/// <summary>
 		/// Gets property name collection.
 		/// </summary>
-		public static string[] Properties { get { return properts; } }
+		public static string[] Properties { get { return properties; } }
 		#endregion
 
 		#region Define member variable.
@@ -74,14 +74,14 @@ using System.Collections.ObjectModel;
 
 		#region Define constructor
 		/// <summary>
- 		/// Fill a ModelAccountinfodbs object with default value.
+ 		/// Fill a ModelAccountInfodbs object with default value.
  		/// </summary>
  		public ModelAccountInfodbs()
  		{
 		}
 
  		/// <summary>
- 		///  Fill a ModelAccountinfodbs object by specify value.
+ 		///  Fill a ModelAccountInfodbs object by specify value.
  		/// </summary>
  		public ModelAccountInfodbs(int __AccountID, int __Year, string __DBName, sbyte __Selected)
 		{
@@ -93,7 +93,7 @@ using System.Collections.ObjectModel;
 		}
 
  		/// <summary>
- 		///  Fill a ModelAccountinfodbs object by specify value.
+ 		///  Fill a ModelAccountInfodbs object by specify value.
  		/// </summary>
  		public ModelAccountInfodbs(string __DBName, sbyte __Selected)
 		{
@@ -123,7 +123,7 @@ using System.Collections.ObjectModel;
  		}
 		#endregion
 
-		#region Define prop ert ies
+		#region Define properties
 
 		#region AccountID(int,0)
 		/// <summary>
