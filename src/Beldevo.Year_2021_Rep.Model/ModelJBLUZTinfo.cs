@@ -220,12 +220,12 @@ namespace Beldevo.Year_2021_Rep.Model
         public string SYQK { get; set; }
 
         /// <summary>
-        /// 隶属高校代码
+        /// 隶属关系代码
         /// </summary>
         public string LSGXDM { get; set; }
 
         /// <summary>
-        /// 隶属高校名称
+        /// 隶属关系名称
         /// </summary>
         public string LSGXMC { get; set; }
 

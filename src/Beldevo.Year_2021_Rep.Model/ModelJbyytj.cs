@@ -44,7 +44,7 @@ namespace Beldevo.Year_2021_Rep.Model
         /// </summary>
         private string _ZBMC;
         /// <summary>
-        /// 机标代码
+        /// 基表代码
         /// </summary>
         private string _JBDM;
         /// <summary>
@@ -56,7 +56,7 @@ namespace Beldevo.Year_2021_Rep.Model
         /// </summary>
         private string _ChangeTypeMC;
         /// <summary>
-        /// 月变化原因
+        /// 变化原因
         /// </summary>
         private string _ChangeReason = string.Empty;
         /// <summary>
@@ -104,11 +104,11 @@ namespace Beldevo.Year_2021_Rep.Model
         /// </summary>
         private string _XXLBMC = string.Empty;
         /// <summary>
-        /// 次序分类代码
+        /// 城乡分类代码
         /// </summary>
         private short _CXFLDM;
         /// <summary>
-        /// 次序分类名称
+        /// 城乡分类名称
         /// </summary>
         private string _CXFLMC = string.Empty;
 
@@ -254,7 +254,7 @@ namespace Beldevo.Year_2021_Rep.Model
         }
 
         /// <summary>
-        /// 机标代码
+        /// 基表代码
         /// </summary>
         public string JBDM
         {
@@ -296,7 +296,7 @@ namespace Beldevo.Year_2021_Rep.Model
         }
 
         /// <summary>
-        /// 月变化原因
+        /// 变化原因
         /// </summary>
         public string ChangeReason
         {
@@ -464,7 +464,7 @@ namespace Beldevo.Year_2021_Rep.Model
         }
 
         /// <summary>
-        /// 次序分类代码
+        /// 城乡分类代码
         /// </summary>
         public short CXFLDM
         {
@@ -473,7 +473,7 @@ namespace Beldevo.Year_2021_Rep.Model
         }
 
         /// <summary>
-        /// 次序分类名称
+        /// 城乡分类名称
         /// </summary>
         public string CXFLMC
         {

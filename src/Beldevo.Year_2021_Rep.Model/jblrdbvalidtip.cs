@@ -45,11 +45,11 @@ namespace Beldevo.Year_2021_Rep.Model
         private string _changeexplain;
         private int _state;
         /// <summary>
-        /// 零售关系代码
+        /// 隶属关系代码
         /// </summary>
         private short _lsgxdm;
         /// <summary>
-        /// 信息类别代码
+        /// 学校类别代码
         /// </summary>
         private short _xxlbdm;
         private string _dwmc;
@@ -106,7 +106,7 @@ namespace Beldevo.Year_2021_Rep.Model
             }
         }
         /// <summary>
-        /// 零售关系代码
+        /// 隶属关系代码
         /// </summary>
         public short LSGXDM
         {
@@ -114,7 +114,7 @@ namespace Beldevo.Year_2021_Rep.Model
             set { _lsgxdm = value; }
         }
         /// <summary>
-        /// 信息类别代码
+        /// 学校类别代码
         /// </summary>
         public short XXLBDM
         {
