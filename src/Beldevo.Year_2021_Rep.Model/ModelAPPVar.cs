@@ -127,7 +127,11 @@ namespace Beldevo.Model
             }
             set
             {
-                this._KeyName = value;
+                if (this.Validate("KeyName", this._KeyName, value))
+                {
+                    this._KeyName = value;
+                }
+                this.Notify("KeyName");
             }
         }
 

@@ -426,6 +426,14 @@ namespace Beldevo.Year_2021_Rep.Model
             currOne.IsValid = this.IsValid;
             currOne.TableNameEx = this.TableNameEx;
             currOne.FXBName = this.FXBName;
+            currOne.Sort = this.Sort;
+            currOne.LieBiao = this.LieBiao;
+            currOne.IsLeafNode = this.IsLeafNode;
+            currOne.Region = this.Region;
+            foreach (ModelFXBCheck child in this.Children)
+            {
+                currOne.Children.Add(child.DeepClone());
+            }
             return currOne;
         }
         #endregion

@@ -321,7 +321,7 @@ namespace Beldevo.Year_2021_Rep.Model
 
         public ModelFXBInfo DeepClone()
         {
-            return new ModelFXBInfo()
+            ModelFXBInfo clone = new ModelFXBInfo()
             {
                 ID = this._ID,
                 FXBBH = this._FXBBH,
@@ -334,7 +334,14 @@ namespace Beldevo.Year_2021_Rep.Model
                 FXBDESC = this._FXBDESC,
                 TableNameEX = this._TableNameEX,
                 IsZhuBiao = this._IsZhuBiao,
+                IsLeafNode = this._IsLeafNode,
+                FXBSingleChecked = this._FXBSingleChecked,
             };
+            foreach (ModelFXBInfo child in this._children)
+            {
+                clone.Children.Add(child.DeepClone());
+            }
+            return clone;
         }
 
         #region  构造函数

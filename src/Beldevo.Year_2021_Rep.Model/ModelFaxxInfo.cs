@@ -787,6 +787,7 @@ namespace Beldevo.Year_2021_Rep.Model
                 , PHX = this._PHX
                 , MZXX = this._MZXX
                 , ZHLG = this._ZHLG
+                , XuHao = this._XuHao
                 , CXFLDM = this._CXFLDM
                 , ZDBFX = this._ZDBFX
                 , MBXX = this._MBXX
@@ -1007,6 +1008,11 @@ namespace Beldevo.Year_2021_Rep.Model
              , "CXFLDM"
              , "ZDBFX"
              , "MBXX"
+             , "XXHB"
+             , "SYLDX"
+             , "QHSX"
+             , "SQSZ"
+             , "SDPKX"
         };
 
 	}

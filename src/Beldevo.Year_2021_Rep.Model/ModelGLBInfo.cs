@@ -425,6 +425,15 @@ namespace Beldevo.Year_2021_Rep.Model
             CloneObject.biaoti2ex = this._Biaoti2ex;
             CloneObject.IsZhuBiao = this._IsZhuBiao;
 
+            CloneObject.GLBSingleChecked = this._GLBSingleChecked;
+            CloneObject.DQDM = this._dqdm;
+            CloneObject.DQMC = this._dqmc;
+            CloneObject.IsLeafNode = this._IsLeafNode;
+            foreach (ModelGLBInfo child in this._children)
+            {
+                CloneObject.Children.Add(child.DeepClone());
+            }
+
             CloneObject.Tag = this._tag;
             return CloneObject;
         }

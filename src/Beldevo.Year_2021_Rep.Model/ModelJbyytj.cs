@@ -853,6 +853,11 @@ namespace Beldevo.Year_2021_Rep.Model
             clone.Region = this._Region;
             clone.School = this._School;
             clone.IsSchool = this._IsSchool;
+            clone.IsLeafNode = this._IsLeafNode;
+            foreach (ModelJbyytj child in this._children)
+            {
+                clone.Children.Add(child.DeepClone());
+            }
 
             return clone;
         }

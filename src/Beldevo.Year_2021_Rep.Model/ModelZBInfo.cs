@@ -470,7 +470,7 @@ namespace Beldevo.Year_2021_Rep.Model
 		/// <returns></returns>    
 		public ModelZBInfo DeepClone()    
 		{    
-			return new ModelZBInfo()    
+			ModelZBInfo clone = new ModelZBInfo()    
 			{    	
 	ID = this._ID,	
 	ZBBH = this._ZBBH,	
@@ -485,8 +485,17 @@ namespace Beldevo.Year_2021_Rep.Model
 	IsZhuBiao = this._IsZhuBiao,	
 	GroupBH = this._GroupBH,	
 	GroupName = this._GroupName,	
+	DQDM = this._dqdm,	
+	DQMC = this._dqmc,	
+	IsLeafNode = this._IsLeafNode,	
+	ZBSingleChecked = this._ZBSingleChecked,	
 
 			} ;    
+			foreach (ModelZBInfo child in this._children)
+			{
+				clone.Children.Add(child.DeepClone());
+			}
+			return clone;
 		}   
 
 		#endregion ICloneable Members		

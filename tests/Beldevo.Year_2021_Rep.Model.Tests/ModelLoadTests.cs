@@ -1,6 +1,9 @@
 using System;
 using System.Data;
+using System.IO;
+using System.Linq;
 using System.Runtime.InteropServices;
+using System.Runtime.Serialization.Formatters.Binary;
 using System.Security;
 using Beldevo.Model;
 using Beldevo.Year_2021_Rep.Model._2015;
@@ -127,6 +130,15 @@ namespace Beldevo.Year_2021_Rep.Model.Tests
                 ModelGLBInfo.DataTableToList, ModelGLBInfo.DataTableToObservableCollection, r => new ModelGLBInfo(r), m => m.DeepClone(), (m, c) => m[c]);
             tables[0]["TABLENAME"] = "j1_1";
             Assert.Equal("j1_1", tables[0].TableName);
+            tables[0].DQDM = "110000";
+            tables[0].DQMC = "北京市";
+            tables[0].GLBSingleChecked = true;
+            tables[0].IsLeafNode = false;
+            tables[0].Children.Add(tables[1]);
+            ModelGLBInfo copy = tables[0].DeepClone();
+            Assert.Equal("110000北京市TrueFalse", copy.DQDM + copy.DQMC + copy.GLBSingleChecked + copy.IsLeafNode);
+            Assert.NotSame(tables[1], copy.Children.Single());
+            Assert.Equal("ZBBH2", copy.Children.Single().ZBBH);
         }
 
         [Fact]
@@ -145,6 +157,15 @@ namespace Beldevo.Year_2021_Rep.Model.Tests
                 ModelZBInfo.DataTableToList, ModelZBInfo.DataTableToObservableCollection, r => new ModelZBInfo(r), m => m.DeepClone(), (m, c) => m[c], "biaoti2ex");
             indicators[0]["groupname"] = "收入";
             Assert.Equal("收入", indicators[0].GroupName);
+            indicators[0].DQDM = "110000";
+            indicators[0].DQMC = "北京市";
+            indicators[0].ZBSingleChecked = true;
+            indicators[0].IsLeafNode = false;
+            indicators[0].Children.Add(indicators[1]);
+            ModelZBInfo copy = indicators[0].DeepClone();
+            Assert.Equal("110000北京市TrueFalse", copy.DQDM + copy.DQMC + copy.ZBSingleChecked + copy.IsLeafNode);
+            Assert.NotSame(indicators[1], copy.Children.Single());
+            Assert.Equal("ZBBH2", copy.Children.Single().ZBBH);
         }
 
         [Fact]
@@ -154,15 +175,26 @@ namespace Beldevo.Year_2021_Rep.Model.Tests
                 ModelFXBInfo.DataTableToList, ModelFXBInfo.DataTableToObservableCollection, r => new ModelFXBInfo(r), m => m.DeepClone(), (m, c) => m[c]);
             tables[0]["fxbdesc"] = "生均经费";
             Assert.Equal("生均经费", tables[0].FXBDESC);
+            tables[0].FXBSingleChecked = true;
+            tables[0].IsLeafNode = false;
+            tables[0].Children.Add(tables[1]);
+            ModelFXBInfo copy = tables[0].DeepClone();
+            Assert.True(copy.FXBSingleChecked && !copy.IsLeafNode);
+            Assert.NotSame(tables[1], copy.Children.Single());
+            Assert.Equal("FXBBH2", copy.Children.Single().FXBBH);
         }
 
         [Fact]
         public void J13_SchemesLoadAndClone()
         {
-            var schemes = AssertLoadsAndClones(Table("ID:short,FAMC,DQDM,XXDM,XXLBDM,LSGXDM,XZQH,SXMZ,GMLQ,BJSX,JJSX,LPTK,UpdateTime:date,DQBS,XXBS,JSZ,PHX,MZXX,ZHLG,CXFLDM,ZDBFX,MBXX,XXHB,SYLDX,QHSX,SQSZ,SDPKX"),
+            DataTable table = Table("ID:short,FAMC,DQDM,XXDM,XXLBDM,LSGXDM,XZQH,SXMZ,GMLQ,BJSX,JJSX,LPTK,UpdateTime:date,DQBS,XXBS,JSZ,PHX,MZXX,ZHLG,CXFLDM,ZDBFX,MBXX,XXHB,SYLDX,QHSX,SQSZ,SDPKX");
+            var schemes = AssertLoadsAndClones(table,
                 ModelFaxxInfo.DataTableToList, ModelFaxxInfo.DataTableToObservableCollection, r => new ModelFaxxInfo(r), m => m.DeepClone(), (m, c) => m[c]);
             schemes[0]["famc"] = "全部学校";
             Assert.Equal("全部学校", schemes[0].FAMC);
+            Assert.Equal(table.Columns.Cast<DataColumn>().Select(c => c.ColumnName), ModelFaxxInfo.Properties);
+            schemes[0].XuHao = 7;
+            Assert.Equal(7, schemes[0].DeepClone().XuHao);
         }
 
         #endregion
@@ -236,6 +268,12 @@ namespace Beldevo.Year_2021_Rep.Model.Tests
             accounts[0]["password"] = "secret";
             Assert.Equal("secret", Plain(accounts[0].Password));
             Assert.Equal(2, Read(Table("Type:byte"), r => new ModelAccountInfo(r))[1].Type);
+            using (MemoryStream stream = new MemoryStream())
+            {
+                new BinaryFormatter().Serialize(stream, accounts[1]);
+                stream.Position = 0;
+                Assert.Equal("Name2", ((ModelAccountInfo)new BinaryFormatter().Deserialize(stream)).Name);
+            }
         }
 
         [Fact]
@@ -262,6 +300,9 @@ namespace Beldevo.Year_2021_Rep.Model.Tests
             Assert.Equal("Value", changed);
             appVar["VALUE"] = "2021";
             Assert.Equal("2021", appVar.Value);
+            appVar["keyname"] = "refused";
+            Assert.Equal("KeyName1", appVar.KeyName);
+            Assert.Equal("KeyName", changed);
         }
 
         #endregion

@@ -114,6 +114,7 @@ namespace Beldevo.Year_2021_Rep.Model.Account
             get { return _Name; }
         }
 
+        [NonSerialized]
         private SecureString _Password;
         public SecureString Password
         {
